@@ -1,0 +1,18 @@
+namespace MisaFen.StarBurnX
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("C773CF25-3487-484A-A839-29606137F191"), ComSourceInterfaces("MisaFen.StarBurnX.IDvdVideoBurnerEvents\x0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class DVDVideoBurnerClass : IDvdVideoBurner2, DVDVideoBurner, IDvdVideoBurnerEvents_Event
+    {
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
+        public virtual extern void Burn([In] bool TestBurn, [In, MarshalAs(UnmanagedType.BStr)] string VolumeName, [In, MarshalAs(UnmanagedType.BStr)] string PublisherName, [In, MarshalAs(UnmanagedType.BStr)] string ApplicationName);
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void Cancel();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(12)]
+        public virtual extern void SaveImageFile([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In, MarshalAs(UnmanagedType.BStr)] string VolumeName, [In, MarshalAs(UnmanagedType.BStr)] string PublisherName, [In, MarshalAs(UnmanagedType.BStr)] string ApplicationName);
+    }
+}

@@ -1,0 +1,20 @@
+namespace MisaFen.StarBurnX
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+
+    [ComImport, Guid("176FF4B4-BACF-49C6-896E-68390D429FA1"), ComSourceInterfaces("MisaFen.StarBurnX.IDiscEraserEvents\x0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class DiscEraserClass : IDiscEraser, DiscEraser, IDiscEraserEvents_Event
+    {
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+        public virtual extern void Erase([In] bool FullErase);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+        public virtual extern void Cancel();
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
+        public virtual extern void EraseLastSession();
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void UncloseLastSession();
+    }
+}
