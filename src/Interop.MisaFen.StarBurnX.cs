@@ -239,5 +239,13 @@ namespace MisaFen.StarBurnX
         public virtual extern void Verify();
         [DispId(13), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void BurnEx([In] bool TestBurn, [In] bool IsMDSImage, [In] bool IsXA);
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IImageBurnerEvents_OnProgressEventHandler OnProgress;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IImageBurnerEvents_OnBufferEventHandler OnBuffer;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IImageBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IImageBurnerEvents_OnVerifyEventHandler OnVerify;
     }
 }

@@ -3,6 +3,7 @@
 namespace MisaFen.StarBurnX
 {
     using System;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
     
@@ -943,6 +944,7 @@ namespace MisaFen.StarBurnX
         
         [DispId(-4)]
         [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
     }
     
@@ -957,21 +959,27 @@ namespace MisaFen.StarBurnX
     {
         
         [DispId(1)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Initialize([In()] [MarshalAs(UnmanagedType.BStr)] string license);
 
         [DispId(2)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Uninitialize();
         
         [DispId(3)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Refresh();
         
         [DispId(8)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void InitializeEx([In()] [MarshalAs(UnmanagedType.BStr)] string license, [In()] STARBURN_TRANSPORT transport);
         
         [DispId(9)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool CheckSPTDDriver(out byte majorVersion, out byte minorVersion);
         
         [DispId(10)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetVersion(out byte majorVersion, out byte minorVersion, out int starBurnXBuildID, out int sdkBuildID);
     }
 
@@ -987,10 +995,21 @@ namespace MisaFen.StarBurnX
     {
 
         [DispId(4)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Cancel();
 
         [DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Burn([In()] bool TestBurn);
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ISuperVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ISuperVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
     }
     
     /// <summary>
@@ -1004,6 +1023,7 @@ namespace MisaFen.StarBurnX
         
         [DispId(-4)]
         [return: System.Runtime.InteropServices.MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
     }
     
@@ -1020,71 +1040,114 @@ namespace MisaFen.StarBurnX
         
         [TypeLibFunc(((short)(64)))]
         [DispId(6)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void IntRemoveFromTree([In()] int pVal);
         
         [TypeLibFunc(((short)(64)))]
         [DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void IntDetach([In()] int pVal);
         
         [DispId(52)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Remove();
         
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(8)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern DataFolder AddDirectory([In()] [MarshalAs(UnmanagedType.BStr)] string DirName);
         
         [DispId(9)]
         [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IDataFile AddFile([In()] [MarshalAs(UnmanagedType.BStr)] string FileName);
         
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(10)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern DataFolder CreateFolder([In()] [MarshalAs(UnmanagedType.BStr)] string Name);
         
         [DispId(12)]
         [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IDataFile GetFileObject([In()] [MarshalAs(UnmanagedType.BStr)] string objectPath);
         
         [DispId(36)]
         [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern DataFolder AddDirectoryEx([In()] [MarshalAs(UnmanagedType.BStr)] string DirName, [In()] [MarshalAs(UnmanagedType.BStr)] string DirNameOnMedia);
         
         [DispId(37)]
         [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IDataFile AddFileEx([In()] [MarshalAs(UnmanagedType.BStr)] string FileName, [In()] [MarshalAs(UnmanagedType.BStr)] string FileNameOnMedia);
         
         [DispId(18)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Burn([In()] bool TestBurn, [In()] [MarshalAs(UnmanagedType.BStr)] string VolumeName);
         
         [DispId(19)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Verify();
         
         [DispId(20)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SaveImageFile([In()] [MarshalAs(UnmanagedType.BStr)] string FileName, [In()] [MarshalAs(UnmanagedType.BStr)] string VolumeName);
 
         [DispId(21)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Cancel();
 
         [DispId(24)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ImportTrack(int TrackNumber);
 
         [TypeLibFunc(((short)(64)))]
         [DispId(26)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void OnBeforeAddDirectory([In()] int pVal, [In()] [MarshalAs(UnmanagedType.BStr)] string pDirName);
         
         [TypeLibFunc(((short)(64)))]
         [DispId(27)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IntIsTreeBuilt([In()] int pKey);
         
         [TypeLibFunc(((short)(64)))]
         [DispId(28)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void OnEditLockedTree([In()] int pKey);
         
         [DispId(34)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ImportImage([In()] [MarshalAs(UnmanagedType.BStr)] string ImageFileName);
 
         [DispId(40)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnlockFileSystem();
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IUDFDataBurnerEvents_OnProgressEventHandler OnProgress;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IUDFDataBurnerEvents_OnBufferEventHandler OnBuffer;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IUDFDataBurnerEvents_OnNameCollisionEventHandler OnNameCollision;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IUDFDataBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IUDFDataBurnerEvents_OnVerifyEventHandler OnVerify;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IUDFDataBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IUDFDataBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IUDFDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
     }
     
     /// <summary>
@@ -1099,10 +1162,21 @@ namespace MisaFen.StarBurnX
     {
 
         [DispId(4)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Cancel();
 
         [DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Burn([In()] bool TestBurn);
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IVideoCdBurnerEvents_OnBufferEventHandler OnBuffer;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
     }
 }
 #pragma warning restore 1591

@@ -14,5 +14,11 @@ namespace MisaFen.StarBurnX
         public virtual extern void Cancel();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(12)]
         public virtual extern void SaveImageFile([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In, MarshalAs(UnmanagedType.BStr)] string VolumeName, [In, MarshalAs(UnmanagedType.BStr)] string PublisherName, [In, MarshalAs(UnmanagedType.BStr)] string ApplicationName);
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDvdVideoBurnerEvents_OnProgressEventHandler OnProgress;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDvdVideoBurnerEvents_OnBufferEventHandler OnBuffer;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDvdVideoBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
     }
 }

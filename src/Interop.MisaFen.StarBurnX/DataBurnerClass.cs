@@ -47,5 +47,23 @@ namespace MisaFen.StarBurnX
         public virtual extern void SetNWA([In] int pVal);
         [DispId(0x2d), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UnlockFileSystem();
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDataBurnerEvents_OnProgressEventHandler OnProgress;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDataBurnerEvents_OnBufferEventHandler OnBuffer;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDataBurnerEvents_OnNameCollisionEventHandler OnNameCollision;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDataBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDataBurnerEvents_OnVerifyEventHandler OnVerify;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDataBurnerEvents_OnCloseSessionBeginEventHandler OnCloseSessionBegin;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDataBurnerEvents_OnCloseSessionEndEventHandler OnCloseSessionEnd;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDataBurnerEvents_OnFileIgnoredEventHandler OnFileIgnored;
     }
 }

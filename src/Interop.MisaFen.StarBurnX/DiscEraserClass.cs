@@ -16,5 +16,7 @@ namespace MisaFen.StarBurnX
         public virtual extern void EraseLastSession();
         [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void UncloseLastSession();
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDiscEraserEvents_OnProgressEventHandler OnProgress;
     }
 }

@@ -18,5 +18,7 @@ namespace MisaFen.StarBurnX
         public virtual extern void Cancel();
         [DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GrabDVDVideoDisc([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IGrabberEvents_OnProgressEventHandler OnProgress;
     }
 }
