@@ -981,6 +981,9 @@ namespace MisaFen.StarBurnX
         [DispId(10)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void GetVersion(out byte majorVersion, out byte minorVersion, out int starBurnXBuildID, out int sdkBuildID);
+
+        [DispId(4)]
+        public virtual extern Drives Drives { [MethodImpl(MethodImplOptions.InternalCall), DispId(4)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     /// <summary>
@@ -1010,6 +1013,12 @@ namespace MisaFen.StarBurnX
 
         [method: MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern event ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+
+        [DispId(1)]
+        public virtual extern Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
+        [DispId(2)]
+        public virtual extern string FileName { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
     
     /// <summary>
@@ -1148,6 +1157,12 @@ namespace MisaFen.StarBurnX
 
         [method: MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern event IUDFDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
+
+        [DispId(11)]
+        public virtual extern DataFiles Files { [MethodImpl(MethodImplOptions.InternalCall), DispId(11)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1)]
+        public virtual extern Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
     
     /// <summary>
@@ -1177,6 +1192,12 @@ namespace MisaFen.StarBurnX
 
         [method: MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern event IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+
+        [DispId(1)]
+        public virtual extern Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+
+        [DispId(2)]
+        public virtual extern string FileName { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 }
 #pragma warning restore 1591

@@ -27,6 +27,10 @@ namespace MisaFen.StarBurnX
         public virtual extern event IAudioBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
         [method: MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern event IAudioBurnerEvents_OnTrackWriteBeginEventHandler OnTrackWriteBegin;
+        [DispId(1)]
+        public virtual extern Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        [DispId(2)]
+        public virtual extern IAudioTracks Tracks { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [ComImport, Guid("CC675E89-B5BA-4E98-AF11-6A6CDE0C91A8"), CoClass(typeof(AudioBurnerClass))]

@@ -20,5 +20,9 @@ namespace MisaFen.StarBurnX
         public virtual extern event IDvdVideoBurnerEvents_OnBufferEventHandler OnBuffer;
         [method: MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern event IDvdVideoBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled;
+        [DispId(1)]
+        public virtual extern Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        [DispId(2)]
+        public virtual extern string DirName { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 }

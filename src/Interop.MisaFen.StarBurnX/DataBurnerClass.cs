@@ -65,5 +65,9 @@ namespace MisaFen.StarBurnX
         public virtual extern event IDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun;
         [method: MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern event IDataBurnerEvents_OnFileIgnoredEventHandler OnFileIgnored;
+        [DispId(11)]
+        public virtual extern DataFiles Files { [MethodImpl(MethodImplOptions.InternalCall), DispId(11)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(1)]
+        public virtual extern Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

@@ -25,5 +25,7 @@ namespace MisaFen.StarBurnX
         public virtual extern DataFolder AddDirectoryEx([In, MarshalAs(UnmanagedType.BStr)] string DirName, [MarshalAs(UnmanagedType.BStr), In] string DirNameOnMedia);
         [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern IDataFile AddFileEx([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In, MarshalAs(UnmanagedType.BStr)] string FileNameOnMedia);
+        [DispId(11)]
+        public virtual extern DataFiles Files { [MethodImpl(MethodImplOptions.InternalCall), DispId(11)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -18,5 +18,7 @@ namespace MisaFen.StarBurnX
         public virtual extern void UncloseLastSession();
         [method: MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern event IDiscEraserEvents_OnProgressEventHandler OnProgress;
+        [DispId(2)]
+        public virtual extern Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

@@ -9,5 +9,7 @@ namespace MisaFen.StarBurnX
     {
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Refresh();
+        [DispId(1)]
+        public virtual extern Sessions Sessions { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -15,5 +15,9 @@ namespace MisaFen.StarBurnX
         public virtual extern void LockTray();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(10)]
         public virtual extern void UnlockTray();
+        [DispId(1)]
+        public virtual extern DriveInfo DriveInfo { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(2)]
+        public virtual extern DiscInfo DiscInfo { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

@@ -9,5 +9,7 @@ namespace MisaFen.StarBurnX
     {
         [DispId(14), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Refresh();
+        [DispId(1)]
+        public virtual extern DriveSpeeds SupportedWriteSpeeds { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

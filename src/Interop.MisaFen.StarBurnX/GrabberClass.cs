@@ -20,5 +20,7 @@ namespace MisaFen.StarBurnX
         public virtual extern void GrabDVDVideoDisc([In, MarshalAs(UnmanagedType.BStr)] string FileName);
         [method: MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern event IGrabberEvents_OnProgressEventHandler OnProgress;
+        [DispId(1)]
+        public virtual extern Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 }

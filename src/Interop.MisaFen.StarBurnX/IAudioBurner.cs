@@ -13,5 +13,9 @@ namespace MisaFen.StarBurnX
         void Burn([In] bool TestBurn);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
         void Cancel();
+        [DispId(1)]
+        Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        [DispId(2)]
+        IAudioTracks Tracks { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 }

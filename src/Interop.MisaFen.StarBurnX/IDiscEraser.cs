@@ -15,6 +15,8 @@ namespace MisaFen.StarBurnX
         void EraseLastSession();
         [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
         void UncloseLastSession();
+        [DispId(2)]
+        Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 
     [ComImport, Guid("CF05DFF6-2684-4684-9134-0F829A5CE1A4"), CoClass(typeof(DiscEraserClass))]

@@ -17,6 +17,10 @@ namespace MisaFen.StarBurnX
         void LockTray();
         [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
         void UnlockTray();
+        [DispId(1)]
+        DriveInfo DriveInfo { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        [DispId(2)]
+        DiscInfo DiscInfo { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [ComImport, Guid("9A87A086-0848-4545-AA60-F085655F5751"), CoClass(typeof(DriveClass))]
@@ -29,6 +33,8 @@ namespace MisaFen.StarBurnX
     {
         [DispId(14), MethodImpl(MethodImplOptions.InternalCall)]
         void Refresh();
+        [DispId(1)]
+        DriveSpeeds SupportedWriteSpeeds { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [ComImport, Guid("70672CB6-1F4F-45E6-92BD-271E449A2BB9"), CoClass(typeof(DriveInfoClass))]
@@ -41,6 +47,8 @@ namespace MisaFen.StarBurnX
     {
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         void Refresh();
+        [DispId(1)]
+        Sessions Sessions { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
     [ComImport, Guid("38DB3FA7-8B64-431A-AB6D-4EFCA6FB020E"), CoClass(typeof(DiscInfoClass))]

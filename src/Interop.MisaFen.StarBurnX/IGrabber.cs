@@ -17,6 +17,8 @@ namespace MisaFen.StarBurnX
         void Cancel();
         [DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
         void GrabDVDVideoDisc([In, MarshalAs(UnmanagedType.BStr)] string FileName);
+        [DispId(1)]
+        Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 
     [ComImport, Guid("2A480BCD-B8FB-4BB6-80B9-B1E4038C9D26"), CoClass(typeof(GrabberClass))]

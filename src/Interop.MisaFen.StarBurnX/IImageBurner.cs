@@ -15,6 +15,10 @@ namespace MisaFen.StarBurnX
         void Verify();
         [DispId(13), MethodImpl(MethodImplOptions.InternalCall)]
         void BurnEx([In] bool TestBurn, [In] bool IsMDSImage, [In] bool IsXA);
+        [DispId(1)]
+        Drive Drive { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
+        [DispId(2)]
+        string ImageFileName { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
     }
 
     [ComImport, Guid("789D9D34-3C1C-4B72-95DA-4F72D6FF419A"), CoClass(typeof(ImageBurnerClass))]

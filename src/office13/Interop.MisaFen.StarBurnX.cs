@@ -145,6 +145,12 @@ namespace MisaFen.StarBurnX
         [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(26)]
         new void OnEditLockedTree([In] int pKey);
+
+        [DispId(11)]
+        new DataFiles Files { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1)]
+        Drive Drive { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 
     [ComImport()]
@@ -222,6 +228,12 @@ namespace MisaFen.StarBurnX
 
         [DispId(45)]
         void UnlockFileSystem();
+
+        [DispId(11)]
+        new DataFiles Files { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1)]
+        new Drive Drive { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }
 
     /// <summary>
