@@ -29,11 +29,18 @@ namespace MisaFen.StarBurnX.Stubs
             return !drive.TrayOpen ? drive : throw Fail(STARBURN_ERR_DEVICE_NOT_READY);
         }
 
-        /// <summary>Raises the event of that name on the handlers that the caller added.</summary>
+        /// <summary>Raises the event of that name on the handlers that the caller added; what a handler throws reaches the caller.</summary>
         protected object Raise(string name, params object[] args)
         {
             var handlers = (Delegate) GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
-            return handlers?.DynamicInvoke(args);
+            try
+            {
+                return handlers?.DynamicInvoke(args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
         }
 
         /// <summary>Reports the work's progress up to 100; a Cancel from a handler stops it.</summary>
@@ -49,8 +56,8 @@ namespace MisaFen.StarBurnX.Stubs
             }
         }
 
-        /// <summary>Writes the disc's next track of that kind; any burn but a data burn finalizes the disc.</summary>
-        protected void BurnTrack(bool testBurn, string kind, bool finalize, Action<string> write)
+        /// <summary>Writes the disc's next tracks; any burn but a data burn finalizes the disc.</summary>
+        protected void BurnTracks(bool testBurn, bool finalize, Action<DiscDrive> write)
         {
             var drive = Ready();
             if (drive.Finalized)
@@ -60,12 +67,19 @@ namespace MisaFen.StarBurnX.Stubs
             Progress();
             if (!testBurn)
             {
-                write(drive.NextTrack(kind));
+                write(drive);
                 if (finalize)
                 {
                     drive.FinalizeDisc();
                 }
             }
+        }
+
+        /// <summary>Writes a file as the disc's next track of that kind, and finalizes the disc.</summary>
+        protected void BurnFile(bool testBurn, string file, string kind)
+        {
+            var source = Existing(file);
+            BurnTracks(testBurn, true, drive => File.Copy(source, drive.NextTrack(kind)));
         }
     }
 

@@ -20,6 +20,13 @@ namespace MisaFen.StarBurnX.Stubs
         private static readonly Dictionary<Type, Func<object>> StandIns = new Dictionary<Type, Func<object>>
         {
             { typeof(StarBurnXClass), () => new Engine() },
+            { typeof(DataBurnerClass), () => new DataDiscBurner() },
+            { typeof(UDFDataBurnerClass), () => new UdfDiscBurner() },
+            { typeof(AudioBurnerClass), () => new AudioDiscBurner() },
+            { typeof(DVDVideoBurnerClass), () => new DvdVideoDiscBurner() },
+            { typeof(ImageBurnerClass), () => new ImageDiscBurner() },
+            { typeof(VideoCDBurnerClass), () => new VideoCdDiscBurner() },
+            { typeof(SuperVideoCdBurnerClass), () => new SuperVideoCdDiscBurner() },
             { typeof(DiscEraserClass), () => new Eraser() },
             { typeof(GrabberClass), () => new TrackGrabber() },
         };

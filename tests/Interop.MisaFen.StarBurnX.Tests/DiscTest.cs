@@ -1,9 +1,11 @@
 namespace MisaFen.StarBurnX.Tests
 {
     using System;
+    using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Runtime.InteropServices;
+    using DiscUtils.Iso9660;
     using MisaFen.StarBurnX.Stubs;
     using Xunit;
 
@@ -24,19 +26,31 @@ namespace MisaFen.StarBurnX.Tests
 
         protected string[] DiscFiles => Directory.GetFiles(Path.Combine(Folder, "disc")).Select(Path.GetFileName).OrderBy(name => name).ToArray();
 
-        protected string OnDisc(string name, string content = "")
+        protected string OnDisc(string name)
         {
-            var path = Path.Combine(Folder, "disc", name);
+            return Path.Combine(Folder, "disc", name);
+        }
+
+        protected string InFolder(string name)
+        {
+            return Path.Combine(Folder, name);
+        }
+
+        protected static string Write(string path, string content = "")
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllText(path, content);
             return path;
         }
 
-        protected string InFolder(string name, string content = "")
+        /// <summary>The files of an image, by their path, with their text.</summary>
+        protected static Dictionary<string, string> Image(string path)
         {
-            var path = Path.Combine(Folder, name);
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, content);
-            return path;
+            using (var stream = File.OpenRead(path))
+            {
+                var reader = new CDReader(stream, true);
+                return reader.GetFiles("", "*.*", SearchOption.AllDirectories).ToDictionary(file => file.Split(';')[0], file => new StreamReader(reader.OpenFile(file, FileMode.Open)).ReadToEnd());
+            }
         }
 
         protected static void Fails(STARBURN_RESULT_CODES code, Action job)

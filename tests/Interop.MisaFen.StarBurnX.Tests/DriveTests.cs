@@ -43,8 +43,8 @@ namespace MisaFen.StarBurnX.Tests
         public void DriveInfoEnumeratesWriteSpeedsAndDiscInfoTheTracksAsLastRefreshed()
         {
             Assert.Equal(new[] { 1764, 4234, 8467 }, Drive.DriveInfo.SupportedWriteSpeeds.Cast<int>());
-            OnDisc("01.iso");
-            OnDisc("02.wav");
+            Write(OnDisc("01.iso"));
+            Write(OnDisc("02.wav"));
             var info = Drive.DiscInfo;
             Assert.Empty(Tracks(info));
             info.Refresh();

@@ -11,9 +11,9 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void EraseRemovesEveryTrackAndTheFinalizedMarkWhileReportingProgress()
         {
-            OnDisc("01.wav");
-            OnDisc("02.wav");
-            OnDisc("finalized");
+            Write(OnDisc("01.wav"));
+            Write(OnDisc("02.wav"));
+            Write(OnDisc("finalized"));
             var eraser = new DiscEraser { Drive = Drive };
             var progress = new List<int>();
             eraser.OnProgress += (percent, remaining) => progress.Add(percent);
@@ -25,9 +25,9 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void EraseLastSessionRemovesTheLastTrackAndUncloseOnlyTheFinalizedMark()
         {
-            OnDisc("01.iso");
-            OnDisc("02.iso");
-            OnDisc("finalized");
+            Write(OnDisc("01.iso"));
+            Write(OnDisc("02.iso"));
+            Write(OnDisc("finalized"));
             var eraser = new DiscEraser { Drive = Drive };
             eraser.EraseLastSession();
             Assert.Equal(new[] { "01.iso", "finalized" }, DiscFiles);
@@ -38,7 +38,7 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void EraserNeedsADriveAndStopsWhenCanceledFromAHandler()
         {
-            OnDisc("01.iso");
+            Write(OnDisc("01.iso"));
             var eraser = new DiscEraser();
             Fails(STARBURN_ERR_DEVICE_NOT_SPECIFIED, () => eraser.Erase(true));
             eraser.Drive = Drive;
@@ -50,8 +50,8 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void GrabTrackCopiesATrackAndAsAudioOnlyAWaveTrack()
         {
-            OnDisc("01.iso", "data");
-            OnDisc("02.wav", "audio");
+            Write(OnDisc("01.iso"), "data");
+            Write(OnDisc("02.wav"), "audio");
             var grabber = new Grabber { Drive = Drive };
             grabber.GrabTrackAsData(1, Path.Combine(Folder, "1.iso"));
             grabber.GrabTrackAsAudio(2, Path.Combine(Folder, "2.wav"));
@@ -64,9 +64,9 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void GrabDiscWritesTheTracksInTheOrderOfTheirNumbers()
         {
-            OnDisc("10.wav", "c");
-            OnDisc("02.wav", "b");
-            OnDisc("1.iso", "a");
+            Write(OnDisc("10.wav"), "c");
+            Write(OnDisc("02.wav"), "b");
+            Write(OnDisc("1.iso"), "a");
             var grabber = new Grabber { Drive = Drive };
             var progress = new List<int>();
             grabber.OnProgress += (percent, remaining) => progress.Add(percent);
