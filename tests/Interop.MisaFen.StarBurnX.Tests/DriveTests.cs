@@ -21,7 +21,7 @@ namespace MisaFen.StarBurnX.Tests
         [Fact]
         public void DrivesHoldOneDrivePerDiscFolder()
         {
-            StarBurnXServer.Register(Path.Combine(Folder, "a"), Path.Combine(Folder, "b"));
+            StarBurnXServer.Register(InFolder("a"), InFolder("b"));
             Assert.Equal(2, new StarBurnX().Drives.Cast<Drive>().Count());
         }
 
@@ -30,9 +30,9 @@ namespace MisaFen.StarBurnX.Tests
         {
             var grabber = new Grabber { Drive = Drive };
             Drive.Eject();
-            Fails(STARBURN_ERR_DEVICE_NOT_READY, () => grabber.GrabDisc(Path.Combine(Folder, "disc.bin")));
+            Fails(STARBURN_ERR_DEVICE_NOT_READY, () => grabber.GrabDisc(InFolder("disc.bin")));
             Drive.Load();
-            grabber.GrabDisc(Path.Combine(Folder, "disc.bin"));
+            grabber.GrabDisc(InFolder("disc.bin"));
             Drive.LockTray();
             Fails(STARBURN_ERR_DEVICE_NOT_READY, () => Drive.Eject());
             Drive.UnlockTray();

@@ -53,12 +53,12 @@ namespace MisaFen.StarBurnX.Tests
             Write(OnDisc("01.iso"), "data");
             Write(OnDisc("02.wav"), "audio");
             var grabber = new Grabber { Drive = Drive };
-            grabber.GrabTrackAsData(1, Path.Combine(Folder, "1.iso"));
-            grabber.GrabTrackAsAudio(2, Path.Combine(Folder, "2.wav"));
-            Assert.Equal("data", File.ReadAllText(Path.Combine(Folder, "1.iso")));
-            Assert.Equal("audio", File.ReadAllText(Path.Combine(Folder, "2.wav")));
-            Fails(STARBURN_ERR_INCORRECT_TRACK_TYPE, () => grabber.GrabTrackAsAudio(1, Path.Combine(Folder, "x")));
-            Fails(STARBURN_ERR_INCORRECT_TRACK_NUMBER, () => grabber.GrabTrackAsData(3, Path.Combine(Folder, "x")));
+            grabber.GrabTrackAsData(1, InFolder("1.iso"));
+            grabber.GrabTrackAsAudio(2, InFolder("2.wav"));
+            Assert.Equal("data", File.ReadAllText(InFolder("1.iso")));
+            Assert.Equal("audio", File.ReadAllText(InFolder("2.wav")));
+            Fails(STARBURN_ERR_INCORRECT_TRACK_TYPE, () => grabber.GrabTrackAsAudio(1, InFolder("x")));
+            Fails(STARBURN_ERR_INCORRECT_TRACK_NUMBER, () => grabber.GrabTrackAsData(3, InFolder("x")));
         }
 
         [Fact]
@@ -70,8 +70,8 @@ namespace MisaFen.StarBurnX.Tests
             var grabber = new Grabber { Drive = Drive };
             var progress = new List<int>();
             grabber.OnProgress += (percent, remaining) => progress.Add(percent);
-            grabber.GrabDisc(Path.Combine(Folder, "disc.bin"));
-            Assert.Equal("abc", File.ReadAllText(Path.Combine(Folder, "disc.bin")));
+            grabber.GrabDisc(InFolder("disc.bin"));
+            Assert.Equal("abc", File.ReadAllText(InFolder("disc.bin")));
             Assert.Equal(100, progress[progress.Count - 1]);
         }
 
@@ -83,12 +83,12 @@ namespace MisaFen.StarBurnX.Tests
             image.AddFile(@"OTHER\A.TXT", new byte[] { 3 });
             image.Build(OnDisc("01.iso"));
             var grabber = new Grabber { Drive = Drive };
-            grabber.GrabDVDVideoDisc(Path.Combine(Folder, "dvd"));
+            grabber.GrabDVDVideoDisc(InFolder("dvd"));
             Assert.Equal(new byte[] { 1, 2 }, File.ReadAllBytes(Path.Combine(Folder, "dvd", "VIDEO_TS", "VIDEO_TS.IFO")));
             Assert.False(Directory.Exists(Path.Combine(Folder, "dvd", "OTHER")));
             grabber.OnProgress += (percent, remaining) => grabber.Cancel();
-            Fails(STARBURN_ERR_CANCELED, () => grabber.GrabDVDVideoDisc(Path.Combine(Folder, "dvd2")));
-            Assert.False(Directory.Exists(Path.Combine(Folder, "dvd2")));
+            Fails(STARBURN_ERR_CANCELED, () => grabber.GrabDVDVideoDisc(InFolder("dvd2")));
+            Assert.False(Directory.Exists(InFolder("dvd2")));
         }
     }
 }
