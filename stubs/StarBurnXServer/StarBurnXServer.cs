@@ -63,7 +63,7 @@ namespace MisaFen.StarBurnX.Stubs
             using (var stream = File.OpenRead(image))
             {
                 var reader = new CDReader(stream, true);
-                return reader.GetFiles("", "*.*", SearchOption.AllDirectories).ToDictionary(path => path.TrimStart('\\').Split(';')[0], path =>
+                return reader.GetFiles("", "*.*", SearchOption.AllDirectories).ToDictionary(path => path.TrimStart('\\').Split(';')[0].TrimEnd('.'), path =>
                 {
                     using (var file = reader.OpenFile(path, FileMode.Open))
                     using (var content = new MemoryStream())

@@ -93,7 +93,7 @@ namespace MisaFen.StarBurnX.Tests
         {
             var burner = new DataBurner { Drive = Drive };
             burner.AddFile(Write(InFolder("a.txt"), "A"));
-            var file = (DataFile) burner.AddFile(Write(InFolder("b.txt"), "B"));
+            var file = (DataFile) burner.AddFile(Write(InFolder("LICENSE"), "B"));
             burner.Burn(false, "VERIFY", "", "");
             var verified = new List<int>();
             burner.OnVerify += (percent, remaining) => verified.Add(percent);
