@@ -38,12 +38,12 @@ namespace MisaFen.StarBurnX
     {
     }
 
-    [ComImport, Guid("55DDEFDF-BE53-49E6-85E3-A4298230926D"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("55DDEFDF-BE53-49E6-85E3-A4298230926D"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ICdText
     {
     }
 
-    [ComImport, Guid("AFC454AE-3836-45E8-8F13-7C694569419F"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("AFC454AE-3836-45E8-8F13-7C694569419F"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface AudioTrack
     {
     }

@@ -7,9 +7,9 @@ namespace MisaFen.StarBurnX
     [ComImport, Guid("4FAF7CC2-0139-40B9-8AE1-7BC0624E5AD4"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("MisaFen.StarBurnX.IDataBurnerEvents\x0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class DataBurnerClass : IDataBurner2, DataBurner, IDataBurnerEvents_Event
     {
-        [DispId(6), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(6), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void IntRemoveFromTree([In] int pVal);
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40), DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(7)]
         public virtual extern void IntDetach([In] int pVal);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
         public virtual extern void Remove();
@@ -35,11 +35,11 @@ namespace MisaFen.StarBurnX
         public virtual extern void Cancel();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x16)]
         public virtual extern void ImportTrack(int TrackNumber);
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40), DispId(0x18)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0x18)]
         public virtual extern void OnBeforeAddDirectory([In] int pVal, [In, MarshalAs(UnmanagedType.BStr)] string pDirName);
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40), DispId(0x19)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0x19)]
         public virtual extern bool IntIsTreeBuilt([In] int pKey);
-        [TypeLibFunc((short) 0x40), DispId(0x1a), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0x1a), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void OnEditLockedTree([In] int pKey);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2b)]
         public virtual extern void ImportImage([In, MarshalAs(UnmanagedType.BStr)] string ImageFileName);

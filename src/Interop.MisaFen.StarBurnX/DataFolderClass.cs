@@ -7,9 +7,9 @@ namespace MisaFen.StarBurnX
     [Guid("C3CBD658-4406-43D0-ACE3-EFC01AEDF63F"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class DataFolderClass : IDataFolder, DataFolder
     {
-        [TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(6)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(6)]
         public virtual extern void IntRemoveFromTree([In] int pVal);
-        [TypeLibFunc((short) 0x40), DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void IntDetach([In] int pVal);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
         public virtual extern void Remove();

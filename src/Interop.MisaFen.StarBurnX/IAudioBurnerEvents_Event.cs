@@ -3,7 +3,7 @@ namespace MisaFen.StarBurnX
     using System;
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(IAudioBurnerEvents), typeof(IAudioBurnerEvents_EventProvider)), Guid("E8D8C914-10E8-45EC-B4A5-0786816B77CB"), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(IAudioBurnerEvents), typeof(IAudioBurnerEvents_EventProvider)), Guid("E8D8C914-10E8-45EC-B4A5-0786816B77CB"), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface IAudioBurnerEvents_Event
     {
         event IAudioBurnerEvents_OnProgressEventHandler OnProgress;
@@ -30,7 +30,7 @@ namespace MisaFen.StarBurnX
         public event IAudioBurnerEvents_OnTrackWriteBeginEventHandler OnTrackWriteBegin { add { Update(() => Sink.m_OnTrackWriteBeginDelegate += value); } remove { Update(() => Sink.m_OnTrackWriteBeginDelegate -= value); } }
     }
 
-    [ClassInterface(ClassInterfaceType.None), TypeLibType((short) 0x10)]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class IAudioBurnerEvents_SinkHelper : IAudioBurnerEvents
     {
         public IAudioBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;

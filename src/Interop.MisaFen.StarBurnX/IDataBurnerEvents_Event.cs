@@ -3,7 +3,7 @@ namespace MisaFen.StarBurnX
     using System;
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(IDataBurnerEvents), typeof(IDataBurnerEvents_EventProvider)), Guid("E82E1BAF-FE42-4B10-9DDA-D226B0F51859"), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(IDataBurnerEvents), typeof(IDataBurnerEvents_EventProvider)), Guid("E82E1BAF-FE42-4B10-9DDA-D226B0F51859"), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface IDataBurnerEvents_Event
     {
         event IDataBurnerEvents_OnProgressEventHandler OnProgress;
@@ -34,7 +34,7 @@ namespace MisaFen.StarBurnX
         public event IDataBurnerEvents_OnFileIgnoredEventHandler OnFileIgnored { add { Update(() => Sink.m_OnFileIgnoredDelegate += value); } remove { Update(() => Sink.m_OnFileIgnoredDelegate -= value); } }
     }
 
-    [ClassInterface(ClassInterfaceType.None), TypeLibType((short) 0x10)]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class IDataBurnerEvents_SinkHelper : IDataBurnerEvents
     {
         public IDataBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;

@@ -4,12 +4,12 @@ namespace MisaFen.StarBurnX
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("9CED12BD-2372-4412-BC22-329EAE47985D"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("9CED12BD-2372-4412-BC22-329EAE47985D"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDataFolder
     {
-        [TypeLibFunc((short) 0x40), DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         void IntRemoveFromTree([In] int pVal);
-        [TypeLibFunc((short) 0x40), DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
         void IntDetach([In] int pVal);
         [DispId(0x34), MethodImpl(MethodImplOptions.InternalCall)]
         void Remove();

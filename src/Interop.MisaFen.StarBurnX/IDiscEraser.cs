@@ -4,7 +4,7 @@ namespace MisaFen.StarBurnX
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("CF05DFF6-2684-4684-9134-0F829A5CE1A4"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("CF05DFF6-2684-4684-9134-0F829A5CE1A4"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDiscEraser
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]

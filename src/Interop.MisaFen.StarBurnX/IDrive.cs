@@ -6,7 +6,7 @@ namespace MisaFen.StarBurnX
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.CustomMarshalers;
 
-    [ComImport, Guid("9A87A086-0848-4545-AA60-F085655F5751"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("9A87A086-0848-4545-AA60-F085655F5751"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDrive
     {
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
@@ -28,7 +28,7 @@ namespace MisaFen.StarBurnX
     {
     }
 
-    [ComImport, Guid("70672CB6-1F4F-45E6-92BD-271E449A2BB9"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("70672CB6-1F4F-45E6-92BD-271E449A2BB9"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDriveInfo
     {
         [DispId(14), MethodImpl(MethodImplOptions.InternalCall)]
@@ -42,7 +42,7 @@ namespace MisaFen.StarBurnX
     {
     }
 
-    [ComImport, Guid("38DB3FA7-8B64-431A-AB6D-4EFCA6FB020E"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("38DB3FA7-8B64-431A-AB6D-4EFCA6FB020E"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDiscInfo
     {
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
@@ -56,7 +56,7 @@ namespace MisaFen.StarBurnX
     {
     }
 
-    [ComImport, Guid("CABCFFD7-4A44-43E4-8BDA-40931BA4860A"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("CABCFFD7-4A44-43E4-8BDA-40931BA4860A"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDrives : IEnumerable
     {
         [DispId(-4), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
@@ -68,7 +68,7 @@ namespace MisaFen.StarBurnX
     {
     }
 
-    [ComImport, Guid("5C99B2A4-6449-46AE-9C8A-DEA106A9B3B4"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("5C99B2A4-6449-46AE-9C8A-DEA106A9B3B4"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDriveSpeeds : IEnumerable
     {
         [DispId(-4), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
@@ -80,7 +80,7 @@ namespace MisaFen.StarBurnX
     {
     }
 
-    [ComImport, Guid("1A70077E-D479-45B0-8081-EDD111C93743"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("1A70077E-D479-45B0-8081-EDD111C93743"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ISessions : IEnumerable
     {
         [DispId(-4), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]

@@ -4,7 +4,7 @@ namespace MisaFen.StarBurnX
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("9FBFF530-FD90-4C69-A665-2346B43B5D4A"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("9FBFF530-FD90-4C69-A665-2346B43B5D4A"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDvdVideoBurner2
     {
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]

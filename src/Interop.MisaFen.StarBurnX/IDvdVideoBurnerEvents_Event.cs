@@ -3,7 +3,7 @@ namespace MisaFen.StarBurnX
     using System;
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(IDvdVideoBurnerEvents), typeof(IDvdVideoBurnerEvents_EventProvider)), Guid("FB690C62-F056-4EFF-9E7D-56B55676E2F6"), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(IDvdVideoBurnerEvents), typeof(IDvdVideoBurnerEvents_EventProvider)), Guid("FB690C62-F056-4EFF-9E7D-56B55676E2F6"), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface IDvdVideoBurnerEvents_Event
     {
         event IDvdVideoBurnerEvents_OnProgressEventHandler OnProgress;
@@ -22,7 +22,7 @@ namespace MisaFen.StarBurnX
         public event IDvdVideoBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled { add { Update(() => Sink.m_OnTestWriteDisabledDelegate += value); } remove { Update(() => Sink.m_OnTestWriteDisabledDelegate -= value); } }
     }
 
-    [ClassInterface(ClassInterfaceType.None), TypeLibType((short) 0x10)]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class IDvdVideoBurnerEvents_SinkHelper : IDvdVideoBurnerEvents
     {
         public IDvdVideoBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;

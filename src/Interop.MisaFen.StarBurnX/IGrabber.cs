@@ -4,7 +4,7 @@ namespace MisaFen.StarBurnX
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("2A480BCD-B8FB-4BB6-80B9-B1E4038C9D26"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("2A480BCD-B8FB-4BB6-80B9-B1E4038C9D26"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IGrabber
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]

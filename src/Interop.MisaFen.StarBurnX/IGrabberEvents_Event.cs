@@ -3,7 +3,7 @@ namespace MisaFen.StarBurnX
     using System;
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(IGrabberEvents), typeof(IGrabberEvents_EventProvider)), Guid("EE3C0173-F225-4FDB-AE49-DB46C164CC9E"), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(IGrabberEvents), typeof(IGrabberEvents_EventProvider)), Guid("EE3C0173-F225-4FDB-AE49-DB46C164CC9E"), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface IGrabberEvents_Event
     {
         event IGrabberEvents_OnProgressEventHandler OnProgress;
@@ -18,7 +18,7 @@ namespace MisaFen.StarBurnX
         public event IGrabberEvents_OnProgressEventHandler OnProgress { add { Update(() => Sink.m_OnProgressDelegate += value); } remove { Update(() => Sink.m_OnProgressDelegate -= value); } }
     }
 
-    [ClassInterface(ClassInterfaceType.None), TypeLibType((short) 0x10)]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class IGrabberEvents_SinkHelper : IGrabberEvents
     {
         public IGrabberEvents_OnProgressEventHandler m_OnProgressDelegate;

@@ -4,7 +4,7 @@ namespace MisaFen.StarBurnX
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("789D9D34-3C1C-4B72-95DA-4F72D6FF419A"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("789D9D34-3C1C-4B72-95DA-4F72D6FF419A"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IImageBurner
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]

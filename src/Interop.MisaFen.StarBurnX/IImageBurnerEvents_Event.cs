@@ -3,7 +3,7 @@ namespace MisaFen.StarBurnX
     using System;
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(IImageBurnerEvents), typeof(IImageBurnerEvents_EventProvider)), Guid("856B22FB-EB43-4045-8D35-117E7BF9B6A3"), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(IImageBurnerEvents), typeof(IImageBurnerEvents_EventProvider)), Guid("856B22FB-EB43-4045-8D35-117E7BF9B6A3"), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface IImageBurnerEvents_Event
     {
         event IImageBurnerEvents_OnProgressEventHandler OnProgress;
@@ -24,7 +24,7 @@ namespace MisaFen.StarBurnX
         public event IImageBurnerEvents_OnVerifyEventHandler OnVerify { add { Update(() => Sink.m_OnVerifyDelegate += value); } remove { Update(() => Sink.m_OnVerifyDelegate -= value); } }
     }
 
-    [ClassInterface(ClassInterfaceType.None), TypeLibType((short) 0x10)]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class IImageBurnerEvents_SinkHelper : IImageBurnerEvents
     {
         public IImageBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;

@@ -3,7 +3,7 @@ namespace MisaFen.StarBurnX
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("0770C4F5-9A9C-4ADD-B79F-A5A6C2C6D75A"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("0770C4F5-9A9C-4ADD-B79F-A5A6C2C6D75A"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IStarBurnX
     {
     }

@@ -3,7 +3,7 @@ namespace MisaFen.StarBurnX
     using System;
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(ISuperVideoCdBurnerEvents), typeof(ISuperVideoCdBurnerEvents_EventProvider)), Guid("D26D17A8-BDCA-499B-AFB6-BE29095808F9"), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(ISuperVideoCdBurnerEvents), typeof(ISuperVideoCdBurnerEvents_EventProvider)), Guid("D26D17A8-BDCA-499B-AFB6-BE29095808F9"), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface ISuperVideoCdBurnerEvents_Event
     {
         event ISuperVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
@@ -22,7 +22,7 @@ namespace MisaFen.StarBurnX
         public event ISuperVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled { add { Update(() => Sink.m_OnTestWriteDisabledDelegate += value); } remove { Update(() => Sink.m_OnTestWriteDisabledDelegate -= value); } }
     }
 
-    [ClassInterface(ClassInterfaceType.None), TypeLibType((short) 0x10)]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class ISuperVideoCdBurnerEvents_SinkHelper : ISuperVideoCdBurnerEvents
     {
         public ISuperVideoCdBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;

@@ -3,7 +3,7 @@ namespace MisaFen.StarBurnX
     using System;
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(IUDFDataBurnerEvents), typeof(IUDFDataBurnerEvents_EventProvider)), Guid("E9F6BEA3-EA04-4020-AB4D-BD3346704A35"), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(IUDFDataBurnerEvents), typeof(IUDFDataBurnerEvents_EventProvider)), Guid("E9F6BEA3-EA04-4020-AB4D-BD3346704A35"), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface IUDFDataBurnerEvents_Event
     {
         event IUDFDataBurnerEvents_OnProgressEventHandler OnProgress;
@@ -32,7 +32,7 @@ namespace MisaFen.StarBurnX
         public event IUDFDataBurnerEvents_OnBufferUnderrunEventHandler OnBufferUnderrun { add { Update(() => Sink.m_OnBufferUnderrunDelegate += value); } remove { Update(() => Sink.m_OnBufferUnderrunDelegate -= value); } }
     }
 
-    [ClassInterface(ClassInterfaceType.None), TypeLibType((short) 0x10)]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class IUDFDataBurnerEvents_SinkHelper : IUDFDataBurnerEvents
     {
         public IUDFDataBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;

@@ -3,7 +3,7 @@ namespace MisaFen.StarBurnX
     using System;
     using System.Runtime.InteropServices;
 
-    [ComEventInterface(typeof(IVideoCdBurnerEvents), typeof(IVideoCdBurnerEvents_EventProvider)), Guid("7E3C465C-B899-482A-9CFF-DE10CA6FE85C"), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(IVideoCdBurnerEvents), typeof(IVideoCdBurnerEvents_EventProvider)), Guid("7E3C465C-B899-482A-9CFF-DE10CA6FE85C"), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface IVideoCdBurnerEvents_Event
     {
         event IVideoCdBurnerEvents_OnProgressEventHandler OnProgress;
@@ -22,7 +22,7 @@ namespace MisaFen.StarBurnX
         public event IVideoCdBurnerEvents_OnTestWriteDisabledEventHandler OnTestWriteDisabled { add { Update(() => Sink.m_OnTestWriteDisabledDelegate += value); } remove { Update(() => Sink.m_OnTestWriteDisabledDelegate -= value); } }
     }
 
-    [ClassInterface(ClassInterfaceType.None), TypeLibType((short) 0x10)]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class IVideoCdBurnerEvents_SinkHelper : IVideoCdBurnerEvents
     {
         public IVideoCdBurnerEvents_OnProgressEventHandler m_OnProgressDelegate;

@@ -15,12 +15,12 @@ namespace MisaFen.StarBurnX
     public class UDFDataBurnerClass : UDFDataBurner, IUDFDataBurner2, IUDFDataBurnerEvents_Event
     {
         
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(6)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void IntRemoveFromTree([In()] int pVal);
         
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(7)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void IntDetach([In()] int pVal);
@@ -79,17 +79,17 @@ namespace MisaFen.StarBurnX
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ImportTrack(int TrackNumber);
 
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(26)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void OnBeforeAddDirectory([In()] int pVal, [In()] [MarshalAs(UnmanagedType.BStr)] string pDirName);
         
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(27)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IntIsTreeBuilt([In()] int pKey);
         
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(28)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void OnEditLockedTree([In()] int pKey);
