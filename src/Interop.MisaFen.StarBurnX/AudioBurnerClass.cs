@@ -4,7 +4,7 @@ namespace MisaFen.StarBurnX
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("67640B95-CEC4-4376-932D-B4037247F6D1"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("MisaFen.StarBurnX.IAudioBurnerEvents\x0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ComImport, Guid("67640B95-CEC4-4376-932D-B4037247F6D1"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("MisaFen.StarBurnX.IAudioBurnerEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class AudioBurnerClass : IAudioBurner, AudioBurner, IAudioBurnerEvents_Event
     {
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]

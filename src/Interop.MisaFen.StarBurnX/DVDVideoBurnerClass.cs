@@ -5,7 +5,7 @@ namespace MisaFen.StarBurnX
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("C773CF25-3487-484A-A839-29606137F191"), ComSourceInterfaces("MisaFen.StarBurnX.IDvdVideoBurnerEvents\x0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("C773CF25-3487-484A-A839-29606137F191"), ComSourceInterfaces("MisaFen.StarBurnX.IDvdVideoBurnerEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class DVDVideoBurnerClass : IDvdVideoBurner2, DVDVideoBurner, IDvdVideoBurnerEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]

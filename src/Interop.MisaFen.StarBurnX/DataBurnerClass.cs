@@ -4,7 +4,7 @@ namespace MisaFen.StarBurnX
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("4FAF7CC2-0139-40B9-8AE1-7BC0624E5AD4"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("MisaFen.StarBurnX.IDataBurnerEvents\x0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ComImport, Guid("4FAF7CC2-0139-40B9-8AE1-7BC0624E5AD4"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("MisaFen.StarBurnX.IDataBurnerEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class DataBurnerClass : IDataBurner2, DataBurner, IDataBurnerEvents_Event
     {
         [DispId(6), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]

@@ -5,7 +5,7 @@ namespace MisaFen.StarBurnX
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [ComImport, Guid("176FF4B4-BACF-49C6-896E-68390D429FA1"), ComSourceInterfaces("MisaFen.StarBurnX.IDiscEraserEvents\x0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ComImport, Guid("176FF4B4-BACF-49C6-896E-68390D429FA1"), ComSourceInterfaces("MisaFen.StarBurnX.IDiscEraserEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class DiscEraserClass : IDiscEraser, DiscEraser, IDiscEraserEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]

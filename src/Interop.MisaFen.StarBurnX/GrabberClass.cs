@@ -5,7 +5,7 @@ namespace MisaFen.StarBurnX
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
-    [ComImport, Guid("1E5E3435-8F73-417E-A57D-293A0A3AFC94"), ComSourceInterfaces("MisaFen.StarBurnX.IGrabberEvents\x0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, Guid("1E5E3435-8F73-417E-A57D-293A0A3AFC94"), ComSourceInterfaces("MisaFen.StarBurnX.IGrabberEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class GrabberClass : IGrabber, Grabber, IGrabberEvents_Event
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
