@@ -70,29 +70,29 @@ namespace MisaFen.StarBurnX
     public interface IUDFDataBurner : IDataFolder
     {
         [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(6)]
-        void IntRemoveFromTree([In] int pVal);
+        new void IntRemoveFromTree([In] int pVal);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(7), TypeLibFunc(TypeLibFuncFlags.FHidden)]
-        void IntDetach([In] int pVal);
+        new void IntDetach([In] int pVal);
         [DispId(52), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        void Remove();
+        new void Remove();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(8)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        DataFolder AddDirectory([MarshalAs(UnmanagedType.BStr), In] string DirName);
+        new DataFolder AddDirectory([MarshalAs(UnmanagedType.BStr), In] string DirName);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(9)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        IDataFile AddFile([MarshalAs(UnmanagedType.BStr), In] string FileName);
+        new IDataFile AddFile([MarshalAs(UnmanagedType.BStr), In] string FileName);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(10)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        DataFolder CreateFolder([MarshalAs(UnmanagedType.BStr), In] string Name);
+        new DataFolder CreateFolder([MarshalAs(UnmanagedType.BStr), In] string Name);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(12)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        IDataFile GetFileObject([MarshalAs(UnmanagedType.BStr), In] string objectPath);
+        new IDataFile GetFileObject([MarshalAs(UnmanagedType.BStr), In] string objectPath);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x24)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        DataFolder AddDirectoryEx([MarshalAs(UnmanagedType.BStr), In] string DirName, [MarshalAs(UnmanagedType.BStr), In] string DirNameOnMedia);
+        new DataFolder AddDirectoryEx([MarshalAs(UnmanagedType.BStr), In] string DirName, [MarshalAs(UnmanagedType.BStr), In] string DirNameOnMedia);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x25)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        IDataFile AddFileEx([MarshalAs(UnmanagedType.BStr), In] string FileName, [MarshalAs(UnmanagedType.BStr), In] string FileNameOnMedia);
+        new IDataFile AddFileEx([MarshalAs(UnmanagedType.BStr), In] string FileName, [MarshalAs(UnmanagedType.BStr), In] string FileNameOnMedia);
         [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Burn([In] bool TestBurn, [MarshalAs(UnmanagedType.BStr), In] string VolumeName);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x13)]
@@ -110,7 +110,7 @@ namespace MisaFen.StarBurnX
         [DispId(0x1c), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void OnEditLockedTree([In] int pKey);
         [DispId(11)]
-        DataFiles Files { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(11)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+        new DataFiles Files { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(11)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [DispId(1)]
         Drive Drive { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)] [return: MarshalAs(UnmanagedType.Interface)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1)] [param: In, MarshalAs(UnmanagedType.Interface)] set; }
     }

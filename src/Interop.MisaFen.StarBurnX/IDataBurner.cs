@@ -136,15 +136,15 @@ namespace MisaFen.StarBurnX
 
         [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(24)]
-        new void OnBeforeAddDirectory([In] int pVal, [In, MarshalAs(UnmanagedType.BStr)] string pDirName);
+        void OnBeforeAddDirectory([In] int pVal, [In, MarshalAs(UnmanagedType.BStr)] string pDirName);
 
         [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(25)]
-        new bool IntIsTreeBuilt([In] int pKey);
+        bool IntIsTreeBuilt([In] int pKey);
 
         [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(26)]
-        new void OnEditLockedTree([In] int pKey);
+        void OnEditLockedTree([In] int pKey);
 
         [DispId(11)]
         new DataFiles Files { [return: MarshalAs(UnmanagedType.Interface)] get; }
