@@ -18,4 +18,22 @@ namespace MisaFen.StarBurnX
         [DispId(2)]
         IAudioTracks Tracks { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
+
+    /// <summary>
+    /// Definition of the IAudioTracks interface.
+    /// </summary>
+    [ComImport(), Guid("8D92496E-27D0-40DD-B73F-70179C92565B")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
+    public interface IAudioTracks : System.Collections.IEnumerable
+    {
+        [DispId(-4)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        new System.Collections.IEnumerator GetEnumerator();
+
+        [DispId(3)]
+        void Clear();
+
+        [DispId(4)]
+        void Remove([In] int Index);
+    }
 }

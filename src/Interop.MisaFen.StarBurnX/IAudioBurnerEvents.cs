@@ -31,4 +31,16 @@ namespace MisaFen.StarBurnX
 
     [ComVisible(false)]
     public delegate void IAudioBurnerEvents_OnCloseSessionBeginEventHandler();
+
+    [ComVisible(false)]
+    public delegate void IAudioBurnerEvents_OnCloseSessionEndEventHandler();
+
+    [ComVisible(false)]
+    public delegate void IAudioBurnerEvents_OnProgressEventHandler([In] int Percent, [In] int TimeRemaining);
+
+    [ComVisible(false)]
+    public delegate void IAudioBurnerEvents_OnTestWriteDisabledEventHandler([In, Out] ref bool CancelBurning);
+
+    [ComVisible(false)]
+    public delegate void IAudioBurnerEvents_OnTrackWriteBeginEventHandler([In] int TrackNumber);
 }

@@ -273,18 +273,6 @@ namespace MisaFen.StarBurnX
         void Remove();
     }
 
-    [ComVisible(false)]
-    public delegate void IAudioBurnerEvents_OnCloseSessionEndEventHandler();
-
-    [ComVisible(false)]
-    public delegate void IAudioBurnerEvents_OnProgressEventHandler([In] int Percent, [In] int TimeRemaining);
-
-    [ComVisible(false)]
-    public delegate void IAudioBurnerEvents_OnTestWriteDisabledEventHandler([In, Out] ref bool CancelBurning);
-
-    [ComVisible(false)]
-    public delegate void IAudioBurnerEvents_OnTrackWriteBeginEventHandler([In] int TrackNumber);
-
     /// <summary>
     /// Definition of the IDataFiles interface.
     /// </summary>
@@ -301,23 +289,5 @@ namespace MisaFen.StarBurnX
 
         [DispId(0x60030002)]
         void Remove([In, MarshalAs(UnmanagedType.Struct)] object Index);
-    }
-
-    /// <summary>
-    /// Definition of the IAudioTracks interface.
-    /// </summary>
-    [ComImport(), Guid("8D92496E-27D0-40DD-B73F-70179C92565B")]
-    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
-    public interface IAudioTracks : System.Collections.IEnumerable
-    {
-        [DispId(-4)]
-        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        new System.Collections.IEnumerator GetEnumerator();
-
-        [DispId(3)]
-        void Clear();
-
-        [DispId(4)]
-        void Remove([In] int Index);
     }
 }
